@@ -43,7 +43,7 @@ namespace CoreLib
         public static string pathMapper(string str) {
             str += "RES_SALT_PLACEHOLDER";
             
-            MD5 md5 = MD5.Create();
+            using MD5 md5 = MD5.Create();
             byte[] pbyte = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
             
             StringBuilder liRet = new StringBuilder();
