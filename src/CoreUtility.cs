@@ -12,7 +12,7 @@ namespace CoreLib
         //Byte数组 加密
         public static void byteEncode(byte[] _data, int _len, string psd)
         {
-            for (int len = _len, i = 0, p = 0 ; p < len; p++)
+            for (int i = 0, p = 0; p < _len; p++)
             {
                 if (i >= psd.Length) i = 0;
                 _data[p] ^= (byte)psd[i++];
@@ -22,7 +22,7 @@ namespace CoreLib
         //Byte数组 解密
         public static void byteDecode(byte[] _data, int _len, string psd)
         {
-            for (int len = _len, i = 0, p = 0; p < len; p++)
+            for (int i = 0, p = 0; p < _len; p++)
             {
                 if (i >= psd.Length) i = 0;
                 _data[p] ^= (byte)psd[i++];
@@ -47,7 +47,7 @@ namespace CoreLib
             byte[] pbyte = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
             
             StringBuilder liRet = new StringBuilder();
-            for (int i = 0, len = pbyte.Length; i < len; i++)
+            for (int i = 0; i < pbyte.Length; i++)
             {
                 liRet.Append(pbyte[i].ToString("x2"));
             }
